@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the unlock badge for TimeDelay seconds. It uses static state, so one instance is assumed.
+/// </summary>
+public class Achivement : MonoBehaviour {
+	
+	private float TimeDelay = 1.5f;
+	
+	static float timeCount = 0;
+
+    static SpriteRenderer sprendrer;
+    static AudioSource _audio;
+	void Start () {
+
+        _audio = GetComponent<AudioSource>();
+
+		// Kept across scene loads so unlocks in any scene can still show the badge.
+		DontDestroyOnLoad(gameObject);
+
+		sprendrer= this.GetComponent<SpriteRenderer>();
+	}
+	
+	void Update () {
+
+		timeCount += Time.deltaTime;
+		
+		if(timeCount >= TimeDelay)
+		{
+			sprendrer.enabled = false;
+		}
+		
+	}
+
+	void OnEnable()
+	{
+
+	}
+
+	public static void ActivateImage()
+	{
+		_audio.Play();
+		// Restarting the timer gives a full 1.5 s even if a badge is already showing.
+		timeCount=0;
+		sprendrer.enabled = true;
+	}
+}

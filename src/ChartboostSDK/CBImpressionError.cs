@@ -1,0 +1,28 @@
+namespace ChartboostSDK
+{
+	/// <summary>
+	/// The values are explicit and 7 is unused, so keep the numbers when mapping raw codes.
+	/// </summary>
+	public enum CBImpressionError
+	{
+		Internal = 0,
+
+		InternetUnavailable = 1,
+
+		TooManyConnections = 2,
+
+		WrongOrientation = 3,
+
+		FirstSessionInterstitialsDisabled = 4,
+
+		NetworkFailure = 5,
+
+		NoAdFound = 6,
+
+		ImpressionAlreadyVisible = 8,
+
+		NoHostActivity = 9,
+
+		UserCancellation = 10
+	}
+}
