@@ -5,7 +5,7 @@ public class Home : MonoBehaviour {
     /// <summary>
     /// Static PlayerPrefs key for the highest unlocked level, shared by all Home objects.
     /// </summary>
-    public static string unlockedLevel;
+    public static string unlockedLevel = "UnlockedLevel";
     int unlockLevel;
     public int playingLevel;
     public GameObject anim;
