@@ -119,8 +119,12 @@ public class SelectTests
 		Assert.Equal(1, PlayerPrefs.GetInt("1GameCount"));
 		Assert.Equal(3, Application.loadedLevel);
 
+		AppController.nextItem = AppController.increment = AppController.searchingCount = PipeScrew.count = Brush.count = Towel.count = MakingChild.pickCount = 4;
+		AppController.det = TapItem.spawnCount = RightClick.clicks = true;
 		Scene.Make<Reset>("reset");
-		Assert.Equal(0, AppController.cleaningCount);
+		Assert.All(new[] { AppController.cleaningCount, AppController.nextItem, AppController.increment, AppController.searchingCount,
+		                   PipeScrew.count, Brush.count, Towel.count, MakingChild.pickCount }, n => Assert.Equal(0, n));
+		Assert.False(AppController.det || TapItem.spawnCount || RightClick.clicks);
 	}
 
 	[Fact]
