@@ -41,7 +41,8 @@ public static class FB
 		nextLogin = null;
 		IsLoggedIn = answer == null;
 		Console.WriteLine("Facebook: login for " + scope + (IsLoggedIn ? " done" : " not done: " + answer));
-		callback(answer == null || answer == "cancel" ? new FBResult("{\"is_logged_in\":" + (IsLoggedIn ? "true" : "false") + "}") : new FBResult(null, answer));
+		bool failed = answer != null && answer != "cancel";
+		callback(new FBResult(failed ? null : "{\"is_logged_in\":" + (IsLoggedIn ? "true" : "false") + "}", failed ? answer : null));
 	}
 
 	public static void Logout()
