@@ -42,7 +42,7 @@ public class Hoe : MonoBehaviour
 				// counting a ring twice.
 				if(flags[0].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					
 					count++;
 					flags[0].SetActive(false);
@@ -54,7 +54,7 @@ public class Hoe : MonoBehaviour
 				hoe[1].SetActive(true);
 				if(flags[1].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					count++;
 					flags[1].SetActive(false);
 				}
@@ -65,7 +65,7 @@ public class Hoe : MonoBehaviour
 				hoe[2].SetActive(true);
 				if(flags[2].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					
 					count++;
 					flags[2].SetActive(false);

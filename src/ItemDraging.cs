@@ -7,10 +7,11 @@ public class ItemDraging : MonoBehaviour {
     float animTime = 0;
     Vector3 initialScale;
     /// <summary>
-    /// Static, so this is one flag for all ItemDraging objects: while it is true, each one follows
-    /// the touch and messages its listener.
+    /// Set when a touch begins on this collider: while it is true, this item follows the touch and
+    /// messages its listener. Hoe and Magnet clear it to end a drag.
     /// </summary>
-    public static bool detected = false;
+    [HideInInspector]
+    public bool detected = false;
     public float x=1f, y=1f;
     public GameObject listener; 
     public GameObject tutorial;

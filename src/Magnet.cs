@@ -38,7 +38,7 @@ public class Magnet : MonoBehaviour
 				// An item already shown is not counted again.
 				if(!items[0].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					count++;
 					items[0].SetActive(true);
 				}
@@ -48,7 +48,7 @@ public class Magnet : MonoBehaviour
 						hints[1].SetActive(false);
 				if(!items[1].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					count++;
 					items[1].SetActive(true);
 				}
@@ -59,7 +59,7 @@ public class Magnet : MonoBehaviour
 						hints[2].SetActive(false);
 				if(!items[2].activeInHierarchy)
 				{
-					ItemDraging.detected = false;
+					detect.GetComponent<ItemDraging>().detected = false;
 					count++;
 					items[2].SetActive(true);
 				}

@@ -86,15 +86,20 @@ public class LevelTests
 		Assert.All(flags, f => Assert.True(f.activeSelf));
 		Assert.True(AppController.det);
 		Assert.False(bars.activeSelf);
-		characters[1].SetActive(false);
+		// The child stays on screen: dragging the hoe or the magnet must leave it, and its flags, alone.
 
 		GameObject[] digs = Scene.Sprites("dig", 3, -2, -1, 2, false);
 		GameObject mud = Scene.Sprite("mud", 2, -4.5f, false);
-		OverRings<Hoe>((h, tool) => {
+		GameObject hoeTool = OverRings<Hoe>((h, tool) => {
 			h.rings = rings; h.flags = flags; h.hints = Scene.Sprites("hint", 3, -2, 3, 2); h.hoe = digs; h.detect = tool;
 			HoeDet det = digs[0].AddComponent<HoeDet>();
 			det.mud = mud; det.hole = mud; det.hoe = tool;
-		}).SetActive(false);
+		});
+		Scene.Press(-4, -3);
+		Scene.Move(0, -4);
+		Assert.Equal(new Vector3(-4, -3, 0), characters[1].transform.position);
+		Scene.Release();
+		hoeTool.SetActive(false);
 		Assert.All(flags.Concat(digs), o => Assert.Equal(o.activeSelf, o.name.StartsWith("dig")));
 		Assert.Equal(1, AppController.cleaningCount);
 		digs[0].SendMessage("AnimEnd");
