@@ -105,7 +105,7 @@ case 10 : FeedLinkDescription = "Awesome Player - I wanna play this game again a
     }
     void LoginCallback(FBResult result) {
 
-        if (result.Error != null)
+        if (!String.IsNullOrEmpty(result.Error))
             lastResponse = "Error Response:\n" + result.Error;
 
         else if (!FB.IsLoggedIn) {
@@ -168,7 +168,7 @@ case 10 : FeedLinkDescription = "Awesome Player - I wanna play this game again a
          // "isFaceBookShare" through Logs; any other text is only logged.
          var dict = Json.Deserialize(result.Text) as Dictionary<string, object>;
                     object objResult;
-                    if (dict.TryGetValue ("id", out objResult))
+                    if (dict != null && dict.TryGetValue ("id", out objResult))
                     {
                         Debug.Log("success");
                         Logs.LogSetDone( "isFaceBookShare" );

@@ -63,7 +63,7 @@ void OnInitComplete() {
     }
     void LoginCallback(FBResult result) {
 
-        if (result.Error != null)
+        if (!string.IsNullOrEmpty(result.Error))
             lastResponse = "Error Response:\n" + result.Error;
 
         else if (!FB.IsLoggedIn) {
