@@ -30,7 +30,7 @@ public class Showers : MonoBehaviour {
     /// </summary>
     public void TouchItem()
     {
-        if (!audio.isPlaying)
+        if (AppController.isSound && !audio.isPlaying)
         {
             audio.Play();
         }

@@ -39,7 +39,7 @@ public class StoneShower : MonoBehaviour
     {
         hints.SetActive(true);
         // The sound starts only when it is silent, so the per-frame calls don't restart it.
-        if (!audio.isPlaying)
+        if (AppController.isSound && !audio.isPlaying)
         {
             audio.Play();
         }

@@ -23,11 +23,11 @@ public class WaterCane : MonoBehaviour {
             this.Home.SetActive(true);
             gameObject.SetActive(false);
         }
-        // Water and its sound follow the touch; Play runs only when silent, so it isn't restarted
-        // every frame.
+        // Water and, while sound is on, its sound follow the touch; Play runs only when silent, so it
+        // isn't restarted every frame.
         if (Utility.isTouched())
         {
-            if (!audio.isPlaying)
+            if (AppController.isSound && !audio.isPlaying)
             {
                 audio.Play();
             }
