@@ -36,6 +36,7 @@ public class DragingItems : MonoBehaviour {
 		  animTime +=0.005f ;
 		  transform.position =new Vector3(Mathf.Lerp(transform.position.x,initialPosition.x,animTime),
 		  Mathf.Lerp(transform.position.y,initialPosition.y,animTime),transform.position.z);
+		  transform.localScale =initialScale ;
 
 		  }
 		}

@@ -28,8 +28,8 @@ public class ItemDrag : MonoBehaviour {
 	
     void Update()
     {
-        // Returns home on release or when detected is cleared. animTime rises 0.01 per frame and
-        // is the lerp factor toward the start, so the item snaps home after about 100 frames.
+        // Returns home at its start scale on release or when detected is cleared. animTime rises 0.01
+        // per frame and is the lerp factor toward the start, so it snaps home after about 100 frames.
         if (!Utility.isTouched() || !detected)
             
         {
@@ -38,6 +38,7 @@ public class ItemDrag : MonoBehaviour {
                  animTime += 0.01f;
                  transform.position = new Vector3(Mathf.Lerp(transform.position.x,initialPosition.x,animTime),Mathf.Lerp(transform.position.y,initialPosition.y,animTime), transform.position.z);
                  tutorial.SetActive(false);
+                 transform.localScale = initialScale;
              }
         }
         // Input is ignored while a dialog or a Chartboost ad is shown.
