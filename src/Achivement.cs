@@ -13,6 +13,8 @@ public class Achivement : MonoBehaviour {
     static AudioSource _audio;
 	void Start () {
 
+        // A copy that comes with the scene loaded again gives way to the one already kept.
+        if (sprendrer) { Destroy(gameObject); return; }
         _audio = GetComponent<AudioSource>();
 
 		// Kept across scene loads so unlocks in any scene can still show the badge.

@@ -72,6 +72,7 @@ namespace UnityEngine
 		/// <summary>Destroys every object and forgets all input, time, saved preferences and records.</summary>
 		public static void Clear()
 		{
+			foreach (GameObject o in objects) { o.destroyed = true; foreach (Component c in o.components) c.destroyed = true; }
 			objects.Clear(); destroying.Clear(); coroutines.Clear(); touching.Clear(); keysDown.Clear();
 			labels.Clear(); androidCalls.Clear(); PlayerPrefs.values.Clear();
 			mouseHeld = mouseDown = mouseUp = quitAsked = false;
