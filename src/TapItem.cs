@@ -43,6 +43,7 @@ public class TapItem : MonoBehaviour {
 			
 			if(click !=null)
 			{
+				isMatch = false;
 				// Scans only the active batch of four prefabs.
 				for(int i = starting + AppController.increment ; i < ending + AppController.increment;i++)
 				{
