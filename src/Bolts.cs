@@ -19,6 +19,7 @@ public class Bolts : MonoBehaviour
 
 	void Sound() {
 	// Needs an AudioSource on this object.
+	if(AppController.isSound)
 	audio.PlayOneShot(sounds);
 	}
 }

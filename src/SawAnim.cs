@@ -40,6 +40,7 @@ public class SawAnim : MonoBehaviour {
 
 	void Sound()
 	{
+		if(AppController.isSound)
 			audio.Play();
 	}
 	

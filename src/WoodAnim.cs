@@ -28,6 +28,7 @@ public class WoodAnim : MonoBehaviour
     }
     void Sound()
     {
+        if (AppController.isSound)
         audio.Play();
     }
 }
