@@ -86,7 +86,7 @@ public class LevelTests
 		Assert.All(flags, f => Assert.True(f.activeSelf));
 		Assert.True(AppController.det);
 		Assert.False(bars.activeSelf);
-		// The child stays on screen: dragging the hoe or the magnet must leave it, and its flags, alone.
+		// The child stays on screen, and dragging the hoe must leave it where it is.
 
 		GameObject[] digs = Scene.Sprites("dig", 3, -2, -1, 2, false);
 		GameObject mud = Scene.Sprite("mud", 2, -4.5f, false);

@@ -72,7 +72,7 @@ namespace UnityEngine
 		/// <summary>Destroys every object and forgets all input, time, saved preferences and records.</summary>
 		public static void Clear()
 		{
-			foreach (GameObject o in objects) { o.destroyed = true; foreach (Component c in o.components) c.destroyed = true; }
+			foreach (GameObject o in objects) MarkDestroyed(o);
 			objects.Clear(); destroying.Clear(); coroutines.Clear(); touching.Clear(); keysDown.Clear();
 			labels.Clear(); androidCalls.Clear(); PlayerPrefs.values.Clear();
 			mouseHeld = mouseDown = mouseUp = quitAsked = false;
@@ -128,10 +128,15 @@ namespace UnityEngine
 			root.transform.parent = null;
 			foreach (GameObject o in tree)
 			{
-				o.destroyed = true;
-				foreach (Component c in o.components) c.destroyed = true;
+				MarkDestroyed(o);
 				objects.Remove(o);
 			}
+		}
+
+		static void MarkDestroyed(GameObject o)
+		{
+			o.destroyed = true;
+			foreach (Component c in o.components) c.destroyed = true;
 		}
 
 		// Sends OnTriggerExit2D / OnTriggerEnter2D where two active colliders stop or start overlapping.
