@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 
 /// <summary>
 /// Sweeping the chosen character's detector over three rings raises a flag and fills a bar for each

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 
 /// <summary>
 /// Digs at every flagged ring; three digs finish the task.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 /// <summary>
 /// Animation events for the dig: the hoe sprite is hidden while the animation plays and mud and a
 /// hole are shown when it ends.

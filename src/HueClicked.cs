@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 public class HueClicked : MonoBehaviour {
 
 	public GameObject hue;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 
 /// <summary>
 /// Picks up the item at each dug ring; the third loads scene 4.

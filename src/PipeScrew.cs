@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 /// <summary>
 /// Each of the four bolts is swapped for its screwed-in counterpart when the screwdriver touches
 /// it; all four finish the task.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 
 /// <summary>
 /// On a correct pick it slides the image onto this object, shows the animation and then closes the

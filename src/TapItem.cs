@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFramework.Utilitys;
 
 /// <summary>
 /// Compares the tapped object's tag with the current batch of four spawned items.

@@ -2,11 +2,6 @@ using System.Collections;
 using UnityEngine;
 using SPack;
 
-namespace IFramework.Utilitys
-{
-	// The scripts name this namespace and take nothing from it but Utility, which stands beside it.
-}
-
 /// <summary>
 /// Input helpers for taps and drags in world space, the click sound and the screen log.
 /// </summary>
