@@ -7,8 +7,8 @@ public class EscapeKey : MonoBehaviour
 
 	// Use this for initialization
 	void Start() {
-	// -1 is SleepTimeout.NeverSleep, which keeps the screen on while playing.
-	Screen.sleepTimeout = -1;
+	// Keeps the screen on while playing.
+	Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	// Update is called once per frame
 	void Update() {

@@ -52,6 +52,11 @@ namespace UnityEngine
 		public static int sleepTimeout { get; set; }
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class GUI
 	{
 		public static void Label(Rect position, string text, GUIStyle style) { Host.labels.Add(text); }
