@@ -78,7 +78,7 @@ public class AchievementManager {
 
 		for(int i=0;i<7;i++)
 		{
-			myData[i] = new AchievementData((i+1)+"GameCount",1);
+			myData[i] = new AchievementData((i+1)+Logs.gameCount,1);
 		}
 
 		return myData;
@@ -96,7 +96,7 @@ public class AchievementManager {
 
 		for(int i=0;i<7;i++)
 		{
-			myData[i] = new AchievementData((i+1)+"GameCount",5);
+			myData[i] = new AchievementData((i+1)+Logs.gameCount,5);
 		}
 		
 		return myData;
@@ -113,7 +113,7 @@ public class AchievementManager {
 		
 		for(int i=0;i<10;i++)
 		{
-			myData[i] = new AchievementData((i+3)+"GameCount",10);
+			myData[i] = new AchievementData((i+3)+Logs.gameCount,10);
 		}
 		
 		return myData;

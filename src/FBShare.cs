@@ -171,7 +171,7 @@ case 10 : FeedLinkDescription = "Awesome Player - I wanna play this game again a
                     if (dict != null && dict.TryGetValue ("id", out objResult))
                     {
                         Debug.Log("success");
-                        Logs.LogSetDone( "isFaceBookShare" );
+                        Logs.LogSetDone( Logs.isFaceBookShare );
                     }
 
 

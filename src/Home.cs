@@ -50,31 +50,31 @@ public class Home : MonoBehaviour {
         switch (levelNo)
         {
             case 1:
-                Logs.LogIncrement("BestCleaner");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.best_Cleaner);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 2:
-                Logs.LogIncrement("BestDetective");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.best_Detective);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 3:
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 4:
-                Logs.LogIncrement("BestCollector");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.best_collector);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 5:
-                Logs.LogIncrement("BestTechnician");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.best_technician);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 6:
-                Logs.LogIncrement("TideUp");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.tide_Up);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             case 7:
-                Logs.LogIncrement("BestGardener");
-                Logs.LevelPlaying("GameCount", levelNo);
+                Logs.LogIncrement(Logs.best_Gardener);
+                Logs.LevelPlaying(Logs.gameCount, levelNo);
                 break;
             default:
                 break;
