@@ -12,7 +12,7 @@ public class MakingChild : MonoBehaviour
     public GameObject bucketColl;
     public GameObject hint;
     Vector3 initPos;
-    DragingItems touchEnd;
+    DragingItems ropeDrag;
     Animator bucketAnim;
 
     /// <summary>
@@ -26,7 +26,7 @@ public class MakingChild : MonoBehaviour
     void Awake()
     {
         initPos = gameObject.transform.position;
-        touchEnd = rope.GetComponent<DragingItems>();
+        ropeDrag = rope.GetComponent<DragingItems>();
         bucketAnim = bucketColl.GetComponent<Animator>();
         parents = rope.transform;
     }
@@ -37,7 +37,7 @@ public class MakingChild : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (!touchEnd.detected)
+        if (!ropeDrag.detected)
         {
             // If the rope was let go away from the bucket, the item detaches and snaps back to
             // where it started.
@@ -52,7 +52,7 @@ public class MakingChild : MonoBehaviour
                 gameObject.transform.position = initPos;
             }
         }
-        if (touchEnd.detected)
+        if (ropeDrag.detected)
         {
             // The !pick test stops a second item from attaching while another is already on the
             // rope.

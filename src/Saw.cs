@@ -7,7 +7,7 @@ public class Saw : MonoBehaviour
     public GameObject[] hints;
     public GameObject[] groundSaw;
     public GameObject itemBar;
-    ItemDrag isTouched;
+    ItemDrag itemDrag;
     /// <summary>
     /// Reaches 2 once both ground logs are sawn, and Update then reports the task.
     /// </summary>
@@ -16,7 +16,7 @@ public class Saw : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        isTouched = itemBar.GetComponent<ItemDrag>();
+        itemDrag = itemBar.GetComponent<ItemDrag>();
     }
 
     // Update is called once per frame
@@ -44,7 +44,7 @@ public class Saw : MonoBehaviour
             // ItemDrag sends the saw home.
             if (!groundSaw[0].activeInHierarchy)
             {
-                isTouched.detected = false;
+                itemDrag.detected = false;
                 groundWood[2].SetActive(true);
                 count++;
                 groundSaw[0].SetActive(true);
@@ -56,7 +56,7 @@ public class Saw : MonoBehaviour
             groundWood[1].SetActive(false);
             if (!groundSaw[1].activeInHierarchy)
             {
-                isTouched.detected = false;
+                itemDrag.detected = false;
                 groundWood[3].SetActive(true);
                 count++;
                 groundSaw[1].SetActive(true);
