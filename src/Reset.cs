@@ -9,7 +9,7 @@ public class Reset : MonoBehaviour {
 	void Awake ()
 	{
         AppController.nextItem = 0;
-        TapItem.spawnCount = false;
+        TapItem.spawnNext = false;
 		AppController.increment = 0;
 		AppController.cleaningCount = 0;
 		PipeScrew.count = 0;

@@ -62,7 +62,7 @@ public class RightClick : MonoBehaviour {
 			AppController.isDialog = false;
 			// Every fourth item found requests the next batch of spawns.
 			if(AppController.nextItem % 4 == 0)
-				TapItem.spawnCount = true;
+				TapItem.spawnNext = true;
         }
 
 	}

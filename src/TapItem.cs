@@ -9,7 +9,7 @@ public class TapItem : MonoBehaviour {
 	public GameObject spawner;
     public GameObject home;
     [HideInInspector]
-    public static bool spawnCount = false;
+    public static bool spawnNext = false;
 	private bool isMatch;
 	Spawner spawning;
 	private int starting;
@@ -28,9 +28,9 @@ public class TapItem : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-		if(AppController.nextItem % 4 == 0 && spawnCount)
+		if(AppController.nextItem % 4 == 0 && spawnNext)
 		{
-            spawnCount = false;
+            spawnNext = false;
 			// Moves to the second batch, slots 4 to 7; only two batches exist.
 			AppController.increment = 4;
 			spawning.Spawn(AppController.increment,ending);

@@ -25,7 +25,7 @@ static class Scene
 		AppController.isSound = AppController.isMusic = true;
 		AppController.isDialog = AppController.showChartBoost = AppController.chartBoostMainMenu = AppController.det = false;
 		AppController.cleaningCount = AppController.nextItem = AppController.increment = AppController.searchingCount = AppController.childNo = 0;
-		SoundInit.AudioBegin = MakingChild.pick = RightClick.clicks = TapItem.spawnCount = false;
+		SoundInit.AudioBegin = MakingChild.pick = RightClick.clicks = TapItem.spawnNext = false;
 		Brush.count = Towel.count = PipeScrew.count = MakingChild.pickCount = 0;
 		FB.Logout();
 		FB.nextLogin = null;

@@ -120,11 +120,11 @@ public class SelectTests
 		Assert.Equal(3, Application.loadedLevel);
 
 		AppController.nextItem = AppController.increment = AppController.searchingCount = PipeScrew.count = Brush.count = Towel.count = MakingChild.pickCount = 4;
-		AppController.det = TapItem.spawnCount = RightClick.clicks = true;
+		AppController.det = TapItem.spawnNext = RightClick.clicks = true;
 		Scene.Make<Reset>("reset");
 		Assert.All(new[] { AppController.cleaningCount, AppController.nextItem, AppController.increment, AppController.searchingCount,
 		                   PipeScrew.count, Brush.count, Towel.count, MakingChild.pickCount }, n => Assert.Equal(0, n));
-		Assert.False(AppController.det || TapItem.spawnCount || RightClick.clicks);
+		Assert.False(AppController.det || TapItem.spawnNext || RightClick.clicks);
 	}
 
 	[Fact]
