@@ -9,18 +9,18 @@ public class Achivement : MonoBehaviour {
 	
 	static float timeCount = 0;
 
-    static SpriteRenderer sprendrer;
+    static SpriteRenderer spriteRenderer;
     static AudioSource _audio;
 	void Start () {
 
         // A copy that comes with the scene loaded again gives way to the one already kept.
-        if (sprendrer) { Destroy(gameObject); return; }
+        if (spriteRenderer) { Destroy(gameObject); return; }
         _audio = GetComponent<AudioSource>();
 
 		// Kept across scene loads so unlocks in any scene can still show the badge.
 		DontDestroyOnLoad(gameObject);
 
-		sprendrer= this.GetComponent<SpriteRenderer>();
+		spriteRenderer= this.GetComponent<SpriteRenderer>();
 	}
 	
 	void Update () {
@@ -29,7 +29,7 @@ public class Achivement : MonoBehaviour {
 		
 		if(timeCount >= TimeDelay)
 		{
-			sprendrer.enabled = false;
+			spriteRenderer.enabled = false;
 		}
 		
 	}
@@ -44,6 +44,6 @@ public class Achivement : MonoBehaviour {
 		_audio.Play();
 		// Restarting the timer gives a full 1.5 s even if a badge is already showing.
 		timeCount=0;
-		sprendrer.enabled = true;
+		spriteRenderer.enabled = true;
 	}
 }

@@ -39,12 +39,12 @@ public class Home : MonoBehaviour {
                       PlayerPrefs.SetInt(unlockedLevel, playingLevel);PlayerPrefs.Save();
                   }
              // Achievements are logged before scene 3 is loaded.
-             Achievementss();
+             LogAchievements();
              Application.LoadLevel(3);
         }
     }
 
-    void Achievementss()
+    void LogAchievements()
     {
         // Level 3 only adds to GameCount; numbers outside 1 to 7 log nothing.
         switch (levelNo)

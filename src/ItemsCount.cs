@@ -23,9 +23,9 @@ public class ItemsCount : MonoBehaviour {
         _nextItems = nextItem;
 
         // setting array
-        foreach(GameObject safai in _nextItems)
+        foreach(GameObject item in _nextItems)
         {
-            safai.SetActive(false);
+            item.SetActive(false);
         }     
         // Only the first step object starts visible.
         _nextItems[count].SetActive(true);
