@@ -27,10 +27,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
    private void RequestBanner(){
 
      // bannerID and interstitialID are set in the Inspector.
-     string adUnitId = bannerID;
 
         // Create a 320x50 banner at the bottom of the screen.
-        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+        bannerView = new BannerView(bannerID, AdSize.Banner, AdPosition.Bottom);
          // Register for ad events.
         bannerView.AdLoaded += HandleAdLoaded;
         bannerView.AdFailedToLoad += HandleAdFailedToLoad;
@@ -45,9 +44,8 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     private void RequestInterstitial()
     {
 
-     string adUnitId = interstitialID;
         // Create an interstitial.
-        interstitial = new InterstitialAd(adUnitId);
+        interstitial = new InterstitialAd(interstitialID);
         // Register for ad events.
         interstitial.AdLoaded += HandleInterstitialLoaded;
         interstitial.AdFailedToLoad += HandleInterstitialFailedToLoad;
