@@ -23,7 +23,6 @@ public class WoodAnim : MonoBehaviour
         cutWood.SetActive(false);
         gameObject.SetActive(false);
         audio.Stop();
-        gameObject.SetActive(false);
         
     }
     void Sound()
