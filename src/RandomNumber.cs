@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class RandomNumber : MonoBehaviour
 {
-	private int rand;
 	public int objSize;
 	void Awake()
 	{
