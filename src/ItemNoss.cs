@@ -6,7 +6,7 @@ using UnityEngine;
 public class ItemNoss : MonoBehaviour {
 	public GUIStyle bubbleStyle; // bubbleStyle Variable For fontstyle
 	public int fontSize; // font size Variable for normal value
-	public Color fontColor; //fontColor Variable to set fontC
+	public Color fontColor; //fontColor Variable to set font colour
 	private static string _bubbleTxt;
 	public Vector2 rectPosition;
 	
@@ -37,7 +37,7 @@ public class ItemNoss : MonoBehaviour {
 		// Font size and position are scaled through AppController so that they follow the screen
 		// size.
 		bubbleStyle.fontSize = Mathf.FloorToInt(AppController.getMWidth(fontSize));
-		// here we are calling drawing label methods where we can which txt where
+		// Draws the counter text at the scaled position.
 		GUI.Label( new Rect(AppController.getMWidth(rectPosition.x), AppController.getMHeight(rectPosition.y), 0, 0), _bubbleTxt, bubbleStyle );
 		
 	}
