@@ -43,15 +43,15 @@ public class ItemsCount : MonoBehaviour {
     public static void WorkDone(int index)
     {
         Debug.Log("Neww");
-        bool again = true;
+        bool allDone = true;
         IsWorkDone[index] = true;
          foreach(bool isDone in IsWorkDone)
          {
              if (!isDone)
-                 again = false;
+                 allDone = false;
          }
         
-            if (again)
+            if (allDone)
             {
                 for (int i = 0; i < IsWorkDone.Length; i++)
                     IsWorkDone[i] = false;
