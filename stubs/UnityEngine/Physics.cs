@@ -47,11 +47,6 @@ namespace UnityEngine
 		{
 			return min.x <= other.max.x && max.x >= other.min.x && min.y <= other.max.y && max.y >= other.min.y && min.z <= other.max.z && max.z >= other.min.z;
 		}
-
-		public bool Contains(Vector3 point)
-		{
-			return point.x >= min.x && point.x <= max.x && point.y >= min.y && point.y <= max.y && point.z >= min.z && point.z <= max.z;
-		}
 	}
 
 	public static class Physics2D
