@@ -98,7 +98,7 @@ namespace UnityEngine
 		{
 			if (!b.gameObject.activeInHierarchy) return;
 			if (!b.awoken) { b.awoken = true; b.Send("Awake"); }
-			if (b.enabled && !b.enabledSent && b.gameObject.activeInHierarchy) { b.enabledSent = true; b.Send("OnEnable"); }
+			if (b.enabled && !b.enabledSent) { b.enabledSent = true; b.Send("OnEnable"); }
 		}
 
 		internal static void Disable(GameObject o)
